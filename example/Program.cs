@@ -1,6 +1,7 @@
 // The host's part, in place of the Unity player: it builds the scenes as the editor's inspector
 // would, runs the frames, takes the player's input as typed commands and prints the screen as text.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -8,6 +9,8 @@ using UnityEngine.UI;
 
 public static class Program
 {
+    static HashSet<GameObject> panels = new HashSet<GameObject>();
+
     public static void Main(string[] args)
     {
         Start(args.Length > 0 ? args[0] : "MainScene");
@@ -41,12 +44,16 @@ public static class Program
             return;
         }
         GameObject target = words.Length > 1 ? GameObject.all.FirstOrDefault(g => g.name == words[1]) : null;
-        if (words[0] == "send" && target != null && words.Length > 2)
+        if ((words[0] == "send" || words[0] == "press") && target == null)
+        {
+            Console.WriteLine("no object " + (words.Length > 1 ? words[1] : ""));
+        }
+        else if (words[0] == "send" && words.Length > 2)
         {
             target.SendMessage(words[2], words.Length > 3 ? (object)int.Parse(words[3]) : null);
             Engine.Frame();
         }
-        else if (words[0] == "press" && target != null)
+        else if (words[0] == "press")
         {
             Button button = target.GetComponent<Button>();
             if (button == null || !target.activeInHierarchy || !button.interactable)
@@ -112,7 +119,7 @@ public static class Program
             {
                 Console.WriteLine(gameObject.name + ": " + slider.value.ToString("0.##") + "/" + slider.maxValue.ToString("0.##"));
             }
-            else if (gameObject.components.Count == 2 && gameObject.GetComponent<Image>() != null)
+            else if (panels.Contains(gameObject))
             {
                 Console.WriteLine(gameObject.name + ": on");
             }
@@ -131,6 +138,7 @@ public static class Program
 
     static void BuildScene(string sceneName)
     {
+        panels.Clear();
         if (sceneName == "MainScene")
         {
             Make("DataManager", typeof(DataManager));
@@ -201,7 +209,9 @@ public static class Program
             }
             else if (field.Name == "mainCanvas" || field.Name == "mainSprites")
             {
-                field.SetValue(owner, GameObject.Find(field.Name) ?? Make(field.Name, typeof(Image)));
+                GameObject panel = GameObject.Find(field.Name) ?? Make(field.Name, typeof(Image));
+                panels.Add(panel);
+                field.SetValue(owner, panel);
             }
             else
             {
@@ -216,6 +226,7 @@ public static class Program
         {
             GameObject panel = Make(name, typeof(Image));
             panel.SetActive(false);
+            panels.Add(panel);
             return panel;
         }
         if (typeof(MonoBehaviour).IsAssignableFrom(type))

@@ -458,16 +458,22 @@ namespace UnityEngine
             {
                 Awake(gameObject);
             }
+            StartNew();
         }
 
-        internal static void Frame()
+        static void StartNew()
         {
-            frame++;
             foreach (MonoBehaviour behaviour in Behaviours<MonoBehaviour>().Where(b => !b.started))
             {
                 behaviour.started = true;
                 Call(behaviour, "Start");
             }
+        }
+
+        internal static void Frame()
+        {
+            frame++;
+            StartNew();
             foreach (Animator animator in Behaviours<Animator>())
             {
                 animator.Play();

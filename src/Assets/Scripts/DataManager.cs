@@ -893,6 +893,11 @@ public class DataManager : MonoBehaviour
                 //보상 획득!
                 noticeTxt.text = "Obtained reward!";
             }
+            else if (nNum == 6)
+            {
+                //미션은 하루에 단 한번
+                noticeTxt.text = "Mission is only once a day!";
+            }
             else if (nNum == 7)
             {
                 //체형이 안 맞아요

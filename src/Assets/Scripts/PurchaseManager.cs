@@ -13,8 +13,8 @@ public class PurchaseManager : MonoBehaviour, IStoreListener {
 	public static string kProductIDConsumable2 = "item02";
 	public static string kProductIDConsumable3 = "item03";
 
-	private static IStoreController m_StoreController;
-	private static IExtensionProvider m_StoreExtensionProvider;
+	private IStoreController m_StoreController;
+	private IExtensionProvider m_StoreExtensionProvider;
 
 	private DataManager dataMgr; // 데이터 매니저
 

@@ -115,11 +115,15 @@ public class UnityAdsManager : MonoBehaviour
 
     void GiveDumbellReward()
     {
-        int tmpNum;
+        GiveOperReward(UnityEngine.Random.Range(3, 6));
+    }
+
+    void GiveOperReward(int num)
+    {
+        int tmpNum = num;
         int exerciseNum = dataMgr.GetExerNumber();
         int languageIndex = PlayerPrefs.GetInt("GameLanguage");
 
-            tmpNum = UnityEngine.Random.Range(3, 6);
             exerciseNum += tmpNum;
             dataMgr.SetExerNumber(exerciseNum);
             if (languageIndex == 1)

@@ -10,6 +10,6 @@ public class ExerAnimManager : MonoBehaviour
 
     public void ExerSetConfirm()
     {
-        fitMgr.SendMessage("ConfirmExerSet");
+        fitMgr.SendMessage("ButtonConfirm");
     }
 }
