@@ -173,6 +173,7 @@ public static class Program
             {
                 fitMgr.exerCharacter[i] = Make("FitnessManager.exerCharacter[" + i + "]", typeof(Image), typeof(Animator), typeof(ExerAnimManager));
                 fitMgr.exerCharacter[i].SetActive(false);
+                panels.Add(fitMgr.exerCharacter[i]);
             }
         }
         else if (sceneName == "GA UUI - Demo00 (960x600px)")
