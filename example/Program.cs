@@ -181,11 +181,11 @@ public static class Program
             Make("Demo00", typeof(Demo00));
         }
 
-        foreach (MonoBehaviour behaviour in GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
+        foreach (MonoBehaviour behaviour in Engine.behaviours.OfType<MonoBehaviour>().ToList())
         {
             Fill(behaviour, behaviour.name, false);
         }
-        foreach (DataManager dataMgr in GameObject.all.Select(g => g.GetComponent<DataManager>()).Where(d => d != null))
+        foreach (DataManager dataMgr in Engine.behaviours.OfType<DataManager>())
         {
             dataMgr.appetiteSlider.maxValue = 100;
             dataMgr.ptSlider.maxValue = 12;
@@ -232,7 +232,7 @@ public static class Program
         }
         if (typeof(MonoBehaviour).IsAssignableFrom(type))
         {
-            return GameObject.all.SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+            return Engine.behaviours.FirstOrDefault(type.IsInstanceOfType);
         }
         if (typeof(Component).IsAssignableFrom(type))
         {
