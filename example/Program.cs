@@ -189,6 +189,20 @@ public static class Program
         {
             dataMgr.appetiteSlider.maxValue = 100;
             dataMgr.ptSlider.maxValue = 12;
+            dataMgr.ptButton.onClick.AddListener(dataMgr.ButtonPT);
+        }
+        foreach (TutorialManager tutoMgr in Engine.behaviours.OfType<TutorialManager>())
+        {
+            tutoMgr.rewardButton.interactable = false;
+            tutoMgr.rewardButton.onClick.AddListener(tutoMgr.ButtonReward);
+        }
+        foreach (MissionManager missionMgr in Engine.behaviours.OfType<MissionManager>())
+        {
+            missionMgr.rewardButton.onClick.AddListener(missionMgr.CheckMission);
+        }
+        foreach (PurchaseManager purchaseMgr in Engine.behaviours.OfType<PurchaseManager>())
+        {
+            purchaseMgr.deleteAdsBtn.onClick.AddListener(purchaseMgr.BuyConsumable2);
         }
     }
 

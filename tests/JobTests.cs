@@ -400,7 +400,7 @@ public class JobTests
         NewGameBackFromExercise();
         Assert.Null(Screen("DataManager.ptSlider"));
 
-        Play("send DataManager ButtonPT");
+        Play("press DataManager.ptButton");
         Assert.Equal("on", Screen("DataManager.ptSelectPanel"));
         Play("send DataManager SelectPtTime 2");
         Assert.Null(Screen("mainCanvas"));
@@ -446,9 +446,10 @@ public class JobTests
         Play("send TutorialManager ButtonClose");
         Assert.Null(Screen("TutorialManager.tutoPanel"));
 
+        Assert.Contains("can't be pressed", Play("press TutorialManager.rewardButton"));
         Play("send UNITYADS ShowRewardedAd");
         int money = PlayerPrefs.GetInt("GameMoney");
-        Play("send TutorialManager ButtonReward");
+        Play("press TutorialManager.rewardButton");
         Assert.Equal(money + 3000, PlayerPrefs.GetInt("GameMoney"));
         Assert.Equal(4, PlayerPrefs.GetInt("TutorialNum"));
         Assert.Equal(" + 5", Screen("TutorialManager.dumbellTxt"));
@@ -460,7 +461,8 @@ public class JobTests
         Assert.False(PlayerPrefs.HasKey("IsReview"));
 
         PlayerPrefs.SetInt("TutorialNum", 18);
-        Play("send TutorialManager ButtonTutoOpen", "send TutorialManager ButtonReward");
+        PlayerPrefs.SetInt("OwnHair4", 1);
+        Play("send FashionManager ButtonSelectHair 4", "press FashionManager.wearButton", "press TutorialManager.rewardButton");
         Assert.Equal(19, PlayerPrefs.GetInt("TutorialNum"));
         Assert.StartsWith("Congratulations. You've done all the quests :)", Screen("TutorialManager.tutoTxt"));
     }
@@ -478,15 +480,16 @@ public class JobTests
         Play("send MissionManager CreateMission");
         Assert.Equal("3,000 kcal", Screen("MissionManager.missionTxt"));
         Assert.Equal("미달성", Screen("MissionManager.mResultTxt"));
+        Assert.Contains("can't be pressed", Play("press MissionManager.rewardButton"));
 
         PlayerPrefs.SetFloat("ConsumeKcal", 3000f);
         Play("send MissionManager CreateMission");
         Assert.Equal("성공", Screen("MissionManager.mResultTxt"));
-        Play("send MissionManager CheckMission");
+        Play("press MissionManager.rewardButton");
         Assert.Equal("Obtained reward!", Screen("DataManager.noticeTxt"));
         Assert.Equal("6,500", Screen("DataManager.moneyTxt"));
 
-        Play("wait 1.5", "send MissionManager CheckMission");
+        Play("wait 1.5", "press MissionManager.rewardButton");
         Assert.Equal("Mission is only once a day!", Screen("DataManager.noticeTxt"));
         Assert.Equal("6,500", Screen("DataManager.moneyTxt"));
     }
@@ -524,7 +527,11 @@ public class JobTests
         Assert.Equal("on", Screen("DataManager.noticePanel"));
         Assert.Equal("Payment failed. Please try again.", Screen("DataManager.noticeTxt"));
 
-        Assert.DoesNotContain("can't be pressed", Play("press PurchaseManager.deleteAdsBtn"));
+        Play("wait 1.5");
+        Assert.Null(Screen("DataManager.noticePanel"));
+        Play("press PurchaseManager.deleteAdsBtn");
+        Assert.Equal("on", Screen("DataManager.noticePanel"));
+        Assert.Equal("Payment failed. Please try again.", Screen("DataManager.noticeTxt"));
         Return(() => PlayerPrefs.SetInt("Player_DeleteAds", 1));
         Assert.Contains("can't be pressed", Play("press PurchaseManager.deleteAdsBtn"));
     }
