@@ -381,6 +381,12 @@ public class JobTests
         Play("wait 1.5", "send FashionManager ButtonSelectCloth 2", "press FashionManager.buyButton");
         Assert.Equal("There is not enough money.", Screen("DataManager.noticeTxt"));
         Assert.Null(Screen("FashionManager.ownMarkCloth[2]"));
+
+        PlayerPrefs.SetInt("GameMoney", 50000);
+        Play("send FashionManager ButtonSelectCloth 12");
+        Assert.Equal("45,000", Screen("FashionManager.itemMoneyTxt"));
+        Play("press FashionManager.buyButton");
+        Assert.Equal("5,000", Screen("DataManager.moneyTxt"));
     }
 
     [Fact]
@@ -459,6 +465,17 @@ public class JobTests
         Play("send TutorialManager ButtonTutoOpen");
         Assert.Equal("on", Screen("UIManager.reviewPanel"));
         Assert.False(PlayerPrefs.HasKey("IsReview"));
+
+        PlayerPrefs.SetInt("TutorialNum", 12);
+        PlayerPrefs.SetInt("OwnHair3", 1);
+        PlayerPrefs.SetInt("OwnAcc2_3", 1);
+        money = PlayerPrefs.GetInt("GameMoney");
+        Play("send FashionManager ButtonSelectHair 3", "press FashionManager.wearButton");
+        Assert.Equal("20,000", Screen("TutorialManager.coinTxt"));
+        Play("press TutorialManager.rewardButton", "send FashionManager ButtonSelectAcc2 3", "press FashionManager.wearButton");
+        Assert.Equal("25,000", Screen("TutorialManager.coinTxt"));
+        Play("press TutorialManager.rewardButton");
+        Assert.Equal(money + 45000, PlayerPrefs.GetInt("GameMoney"));
 
         PlayerPrefs.SetInt("TutorialNum", 18);
         PlayerPrefs.SetInt("OwnHair4", 1);

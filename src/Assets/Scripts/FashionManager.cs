@@ -1043,7 +1043,7 @@ public class FashionManager : MonoBehaviour {
 					itemStatusTxt.text = "표준용";
 				} 
 				itemMoneyTxt.text = "45,000";
-				itemMoney = 35000;
+				itemMoney = 45000;
 			} else if (iNum == 13) {
 				if (langNum == 1) {
 					itemTitleTxt.text = "Fitness tank top";

@@ -456,14 +456,14 @@ public class TutorialManager : MonoBehaviour
 		else if(tutoNum == 12)
 		{
 			int money = dataMgr.GetGameMoney();
-			int reward = 15000;
+			int reward = 20000;
 			money += reward;
 			dataMgr.SetGameMoney(money);
 		}
 		else if(tutoNum == 13)
 		{
 			int money = dataMgr.GetGameMoney();
-			int reward = 20000;
+			int reward = 25000;
 			money += reward;
 			dataMgr.SetGameMoney(money);
 		}
