@@ -120,19 +120,18 @@ public class UnityAdsManager : MonoBehaviour
 
     void GiveOperReward(int num)
     {
-        int tmpNum = num;
         int exerciseNum = dataMgr.GetExerNumber();
         int languageIndex = PlayerPrefs.GetInt("GameLanguage");
 
-            exerciseNum += tmpNum;
+            exerciseNum += num;
             dataMgr.SetExerNumber(exerciseNum);
             if (languageIndex == 1)
             {
-                dumbellRewardTxt.text = tmpNum + " acquisition!!";
+                dumbellRewardTxt.text = num + " acquisition!!";
             }
             else if (languageIndex == 2)
             {
-                dumbellRewardTxt.text = tmpNum + "개 획득 !!";
+                dumbellRewardTxt.text = num + "개 획득 !!";
             }
             StartCoroutine(ShowRewardNotice(0));
 

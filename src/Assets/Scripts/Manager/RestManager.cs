@@ -72,11 +72,11 @@ public class RestManager : MonoBehaviour {
 	}
 
 	void CheckSubWeight(){
-		float exerVal = dataMgr.GetTotalIntakeKcal();
-		float intakeVal = dataMgr.GetConsumeKcal();
+		float intakeVal = dataMgr.GetTotalIntakeKcal();
+		float exerVal = dataMgr.GetConsumeKcal();
 		float playerWeight = dataMgr.GetPlayerWeight();
 
-		float checkKcal = intakeVal - exerVal;
+		float checkKcal = exerVal - intakeVal;
 
 		int weightStandard = 0;
 		if (playerWeight >80f){
@@ -134,7 +134,7 @@ public class RestManager : MonoBehaviour {
 			}
 			expectKgTxt.text = "- " + string.Format ("{0:f2}", subVal) + " kg";
 		}else if (checkKcal < 0f){
-			float checkVal = exerVal - intakeVal;
+			float checkVal = intakeVal - exerVal;
 			float resultVal = checkVal / 1000f;
 			expectKgTxt.text = "+ " + string.Format ("{0:f2}", resultVal) + " kg";
 		}else if(checkKcal == 0f){
@@ -148,11 +148,11 @@ public class RestManager : MonoBehaviour {
 	}
 	
 	void Rest(){
-		float exerVal = dataMgr.GetTotalIntakeKcal();
-		float intakeVal = dataMgr.GetConsumeKcal();
+		float intakeVal = dataMgr.GetTotalIntakeKcal();
+		float exerVal = dataMgr.GetConsumeKcal();
 		float playerWeight = dataMgr.GetPlayerWeight();
 
-		float checkKcal = intakeVal - exerVal;
+		float checkKcal = exerVal - intakeVal;
 
 		int weightStandard = 0;
 		if (playerWeight >80f){
@@ -280,7 +280,7 @@ public class RestManager : MonoBehaviour {
 			}
 		}else if(checkKcal < 0f){
 			//감소량이 없을때
-			float checkVal = exerVal - intakeVal;
+			float checkVal = intakeVal - exerVal;
 			float resultVal = checkVal / 1000f;
 
 			float checkWeight = playerWeight;
