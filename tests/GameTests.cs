@@ -6,8 +6,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// The jobs of ../shared/JOBS.md, played through the example's scenes and commands.
-public class JobTests
+// The game played through the example's scenes and commands.
+public class GameTests
 {
     // Starts the scene with empty PlayerPrefs of this test's own.
     static string NewGame(string scene = "MainScene")
