@@ -189,6 +189,10 @@ public class GameTests
         Assert.Equal("Beginner", Screen("ExerManager.exerLevelTxt"));
         Assert.Equal("Running", Screen("ExerManager.exerTitleTxt"));
         Assert.Equal("130 kcal", Screen("ExerManager.exerRequiredTxt"));
+        UnityEngine.UI.Text title = GameObject.Find("ExerManager.exerTitleTxt").GetComponent<UnityEngine.UI.Text>();
+        int fontSize = title.fontSize;
+        Play("send ExerManager SelectExer 14", "send ExerManager SelectExer 11");
+        Assert.Equal(fontSize, title.fontSize);
 
         Play("send ExerManager StartExer");
         Assert.Equal("Insufficient dumbbell", Screen("DataManager.noticeTxt"));

@@ -21,11 +21,13 @@ public class ExerManager : MonoBehaviour
     private int exerType;
     private int exerNum;
     private float requiredKcal;
+    private int titleFontSize;
 
     void Start()
     {
         dataMgr = GameObject.Find("DataManager").GetComponent<DataManager>();
         soundMgr = GameObject.Find("SoundManager").GetComponent<SoundManager>();
+        titleFontSize = exerTitleTxt.fontSize;
     }
 
     void SetExers()
@@ -125,6 +127,7 @@ public class ExerManager : MonoBehaviour
     {
         soundMgr.PushSoundOn();
         int language = dataMgr.languageNum;
+        exerTitleTxt.fontSize = titleFontSize;
         // beginner
         if (eNum == 11) // running
         {
