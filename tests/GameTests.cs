@@ -145,6 +145,16 @@ public class GameTests
         });
         Play("wait 1");
         Assert.Null(Screen("DataManager.timeResultPanel"));
+
+        Return(() =>
+        {
+            PlayerPrefs.SetInt("CheckTime", 1);
+            PlayerPrefs.SetFloat("PlayerWeight", 98.95f);
+            PlayerPrefs.SetString("SaveTime", DateTime.Now.AddHours(-5).ToBinary().ToString());
+        });
+        Play("wait 1");
+        Assert.Equal("99.00 kg", Screen("DataManager.weightTxt"));
+        Assert.Equal("0.05", Screen("DataManager.timeKgTxt"));
     }
 
     [Fact]

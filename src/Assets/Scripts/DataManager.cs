@@ -237,6 +237,11 @@ public class DataManager : MonoBehaviour
             float addWeight = (float)(tMinute / 3000);
             float checkWeight = playerWeight;
             
+            if ((playerWeight + addWeight) > 99.0f)
+            {
+                addWeight = 99.0f - playerWeight;
+            }
+
             if ((playerWeight + addWeight) <= 99.0f)
             {
                 playerWeight += addWeight;
