@@ -165,6 +165,8 @@ public class GameTests
         WaitFor("mainCanvas", false);
         Assert.Equal("on", Screen("EventManager.eventCanvas"));
         Assert.Equal("0/100", Screen("DataManager.appetiteSlider"));
+        Play("key escape", "send DataManager ButtonExitCancel", "wait 1");
+        Assert.Equal("0/100", Screen("DataManager.appetiteSlider"));
 
         WaitFor("mainCanvas", true);
         float eaten = float.Parse(Screen("EventManager.eventWeightTxt").Trim('+', ' ', 'k', 'g'));

@@ -51,6 +51,7 @@ public class DataManager : MonoBehaviour
     public Text timeKgTxt;
 
     bool isReset;
+    bool appetiteBeforeExit;
 
     int ptGauge;
     int ptMaxGauge = 12;
@@ -322,6 +323,7 @@ public class DataManager : MonoBehaviour
                 if (!exitPanel.activeInHierarchy)
                 {
                     exitPanel.SetActive(true);
+                    appetiteBeforeExit = appetiteStart;
                 }
                 appetiteStart = false;
             }
@@ -338,7 +340,10 @@ public class DataManager : MonoBehaviour
     {
         soundMgr.PushSoundOn();
         exitPanel.SetActive(false);
-        appetiteStart = true;
+        if (appetiteBeforeExit)
+        {
+            appetiteStart = true;
+        }
     }
 
     //식욕 이벤트 시작
