@@ -83,6 +83,17 @@ public static class Program
             Engine.Frame();
             Input.keyDown = null;
         }
+        else if (words[0] == "home")
+        {
+            foreach (MonoBehaviour behaviour in Engine.behaviours.OfType<MonoBehaviour>().ToList())
+            {
+                MethodInfo method = behaviour.GetType().GetMethod("OnApplicationPause", Engine.Methods, new[] { typeof(bool) });
+                if (method != null)
+                {
+                    Engine.Call(behaviour, method, new object[] { true });
+                }
+            }
+        }
         else if (words[0] == "wait" && words.Length > 1)
         {
             for (int i = (int)Math.Round(float.Parse(words[1]) / Time.deltaTime); i > 0 && !Engine.quit; i--)

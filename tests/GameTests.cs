@@ -146,9 +146,9 @@ public class GameTests
         Play("wait 1");
         Assert.Null(Screen("DataManager.timeResultPanel"));
 
+        Play("home");
         Return(() =>
         {
-            PlayerPrefs.SetInt("CheckTime", 1);
             PlayerPrefs.SetFloat("PlayerWeight", 98.95f);
             PlayerPrefs.SetString("SaveTime", DateTime.Now.AddHours(-5).ToBinary().ToString());
         });

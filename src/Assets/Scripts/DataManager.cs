@@ -1124,6 +1124,15 @@ public class DataManager : MonoBehaviour
         isReset = true;
     }
 
+    private void OnApplicationPause(bool pauseStatus)
+    {
+        //백그라운드에서 종료될 수 있으므로 저장
+        if (pauseStatus)
+        {
+            OnApplicationQuit();
+        }
+    }
+
     private void OnApplicationQuit()
     {
         //3시간 체크를 위해 저장
