@@ -110,7 +110,7 @@ public class FitnessManager : MonoBehaviour
 			if(staminaSlider.value > 0)
 			{
 				staminaSlider.value -= Time.deltaTime * fitSpeed;
-				consumeKcal += fitAutoSpeed;
+				consumeKcal += Time.deltaTime * Application.targetFrameRate * fitAutoSpeed;
 				consumeKcalTxt.text =  string.Format("{0:f1}", consumeKcal);
 
 				foreach(Touch t in Input.touches)
