@@ -85,14 +85,7 @@ public static class Program
         }
         else if (words[0] == "home")
         {
-            foreach (MonoBehaviour behaviour in Engine.behaviours.OfType<MonoBehaviour>().ToList())
-            {
-                MethodInfo method = behaviour.GetType().GetMethod("OnApplicationPause", Engine.Methods, new[] { typeof(bool) });
-                if (method != null)
-                {
-                    Engine.Call(behaviour, method, new object[] { true });
-                }
-            }
+            Engine.Pause();
         }
         else if (words[0] == "wait" && words.Length > 1)
         {

@@ -421,13 +421,19 @@ namespace UnityEngine
             }
         }
 
-        static void Call(MonoBehaviour behaviour, string methodName)
+        static void Call(MonoBehaviour behaviour, string methodName, params object[] args)
         {
-            MethodInfo method = behaviour.GetType().GetMethod(methodName, Methods, Type.EmptyTypes);
+            MethodInfo method = behaviour.GetType().GetMethod(methodName, Methods, Type.GetTypeArray(args));
             if (method != null)
             {
-                Call(behaviour, method);
+                Call(behaviour, method, args);
             }
+        }
+
+        // The phone's home key: the app goes to the background.
+        internal static void Pause()
+        {
+            Behaviours<MonoBehaviour>().ForEach(b => Call(b, "OnApplicationPause", true));
         }
 
         static List<T> Behaviours<T>()
